@@ -1,0 +1,9 @@
+namespace TalroDor.BallX
+{
+    public enum HitType
+    {
+        brick,
+        addBall,
+        coin
+    }
+}
