@@ -140,6 +140,7 @@ namespace DG.Tweening
 
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration) => new Tweener(() => target.localScale = endValue);
 
+        // No hierarchy, so the world y is the local y.
         public static Tweener DOMoveY(this Transform target, float endValue, float duration) => new Tweener(() => target.localPosition.y = endValue);
     }
 }
