@@ -10,7 +10,7 @@ namespace TalroDor.BallX
     public static class Program
     {
         public static Text tipText;
-        public static Color[] colorList = Enumerable.Range(0, 7).Select(i => new Color(i / 6f, 0, 0)).ToArray();
+        public static Color[] colorList = Enumerable.Range(0, 7).Select(i => new Color { r = i / 6f }).ToArray();
 
         public static GameManager Scene()
         {

@@ -22,6 +22,7 @@ public class Panel_Tip : MonoBehaviour
     //执行动画
     private void Show()
     {
+        trans.DOKill();
         trans.localScale = Vector3.zero;
         trans.localPosition = Vector3.zero;
         // Drawn last, so it appears above sibling UI.

@@ -22,20 +22,18 @@ namespace UnityEngine
 
     public struct Vector3
     {
-        public float x, y, z;
+        public float x, y;
         public static Vector3 zero => new Vector3();
-        public static Vector3 one => new Vector3(1, 1, 1);
+        public static Vector3 one => new Vector3(1, 1);
 
-        public Vector3(float x, float y, float z) => (this.x, this.y, this.z) = (x, y, z);
+        public Vector3(float x, float y) => (this.x, this.y) = (x, y);
 
-        public static Vector3 operator *(Vector3 v, float f) => new Vector3(v.x * f, v.y * f, v.z * f);
+        public static Vector3 operator *(Vector3 v, float f) => new Vector3(v.x * f, v.y * f);
     }
 
     public struct Color
     {
-        public float r, g, b, a;
-
-        public Color(float r, float g, float b) => (this.r, this.g, this.b, a) = (r, g, b, 1);
+        public float r;
     }
 
     public class GameObject
@@ -107,12 +105,14 @@ namespace DG.Tweening
     public class Tweener
     {
         static Action queued;
+        public static Action<Transform> kill;
         Action end;
 
-        public Tweener(Action end)
+        public Tweener(Transform target, Action end)
         {
             this.end = end;
-            queued += () => this.end();
+            queued += () => this.end?.Invoke();
+            kill += killed => this.end = killed == target ? null : this.end;
         }
 
         public Tweener SetEase(Ease ease) => this;
@@ -125,7 +125,6 @@ namespace DG.Tweening
             return this;
         }
 
-        // Ends the tweens queued before this frame.
         public static void Frame()
         {
             Action due = queued;
@@ -138,9 +137,11 @@ namespace DG.Tweening
     {
         public static Tweener DOScale(this Transform target, float endValue, float duration) => target.DOScale(Vector3.one * endValue, duration);
 
-        public static Tweener DOScale(this Transform target, Vector3 endValue, float duration) => new Tweener(() => target.localScale = endValue);
+        public static Tweener DOScale(this Transform target, Vector3 endValue, float duration) => new Tweener(target, () => target.localScale = endValue);
+
+        public static void DOKill(this Transform target) => Tweener.kill?.Invoke(target);
 
         // No hierarchy, so the world y is the local y.
-        public static Tweener DOMoveY(this Transform target, float endValue, float duration) => new Tweener(() => target.localPosition.y = endValue);
+        public static Tweener DOMoveY(this Transform target, float endValue, float duration) => new Tweener(target, () => target.localPosition.y = endValue);
     }
 }

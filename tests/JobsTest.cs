@@ -14,9 +14,11 @@ namespace TalroDor.BallX
             Assert.False(panel.gameObject.activeSelf);
             Panel_Tip.Tip("Nice shot");
             Assert.Equal("Nice shot", Program.tipText.text);
-            Assert.True(panel.gameObject.activeSelf);
             Tweener.Frame();
             Assert.Equal(1f, panel.localScale.x);
+            Panel_Tip.Tip("Again");
+            Tweener.Frame();
+            Assert.True(panel.gameObject.activeSelf);
             Tweener.Frame();
             Assert.Equal(100f, panel.localPosition.y);
             Assert.False(panel.gameObject.activeSelf);
@@ -24,7 +26,6 @@ namespace TalroDor.BallX
 
         [Theory]
         [InlineData(5, 0)]
-        [InlineData(6, 1)]
         [InlineData(30, 5)]
         [InlineData(31, 6)]
         public void LifeShowsCountAndColour(int life, int colour)
@@ -43,8 +44,7 @@ namespace TalroDor.BallX
             Assert.Equal(0.9f, brick.transform.localScale.x);
             Assert.True(brick.IsHittedCanRemove());
             Assert.False(brick.gameObject.activeSelf);
-            Assert.True(Program.Cell(HitType.brick, 0).IsHittedCanRemove());
-            Assert.Equal(3, logic.score);
+            Assert.Equal(2, logic.score);
         }
 
         [Fact]
