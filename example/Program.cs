@@ -1,4 +1,4 @@
-// The start: does Unity's part, building the scene in code, then runs the jobs.
+// Does Unity's part: builds the scene in code, then hits cells and plays the tip.
 using System;
 using System.Linq;
 using DG.Tweening;
