@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TalroDor.BallX
 {
-    public class JobsTest
+    public class BallXTest
     {
         [Fact]
         public void TipPopsInRisesAndHides()
